@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GsEditor.文件控制;
-using GsEditor.管理器;
 namespace GsEditor.窗体控制
 {
     public partial class Frm_PopUp : Form
