@@ -119,13 +119,14 @@ namespace GsEditor
 		/// <returns></returns>
 		public Article GetLastArticle()
 		{
-			// The newest note is taken to be the one with the highest id. Id is not filled in, and
-			// an empty table yields an Article with nothing set.
+			// The newest note is taken to be the one with the highest id. An empty table yields an
+			// Article with nothing set.
 			string sqlString = "SELECT id, category, title FROM article ORDER BY id DESC LIMIT 0, 1";
 			SQLiteDataReader dataReader = SqliteHelper.ExecuteReader(sqlString, null);
 			Article article = new Article();
 			if (dataReader.Read())
 			{
+				article.Id = Convert.ToInt32(dataReader["id"].ToString());
 				article.Category = dataReader["category"].ToString();
 				article.Title = dataReader["title"].ToString();
 			}

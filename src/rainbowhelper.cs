@@ -15,6 +15,15 @@ namespace GsEditor
         /// </summary>
         private static readonly string connectionString = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory+@"Data\rainbow;Password=DB_PASSWORD_PLACEHOLDER";
         /// <summary>
+        /// A fresh install has no database: the Data folder and the rainbow table are made the
+        /// first time the helper is used.
+        /// </summary>
+        static rainbowhelper()
+        {
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Data");
+            ExecuteNonQuery("CREATE TABLE IF NOT EXISTS rainbow(id INTEGER PRIMARY KEY AUTOINCREMENT, category TEXT, title TEXT, content BLOB, creationTime TEXT, modificationTime TEXT)");
+        }
+        /// <summary>
         /// 执行数据库操作非查询的方法
         /// </summary>
         /// <param name="cmdText">执行命令</param>
