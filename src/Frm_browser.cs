@@ -238,12 +238,12 @@ namespace GsEditor
         {
             // Each hover change reads a fresh image from the pic folder beside the executable. If
             // the file is absent, FromFile throws.
-            this.pictureBox1.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\home_on.png");
+            this.pictureBox1.Image = System.Drawing.Image.FromFile(this.basePath + "pic//home_on.png");
         }
 
         private void pictureBox1_MouseLeave(object sender, EventArgs e)
         {
-            this.pictureBox1.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\home.png");
+            this.pictureBox1.Image = System.Drawing.Image.FromFile(this.basePath + "pic//home.png");
         }
 
         private void pictureBox2_Click(object sender, EventArgs e)
@@ -273,12 +273,12 @@ namespace GsEditor
 
         private void pictureBox2_MouseEnter(object sender, EventArgs e)
         {
-            this.pictureBox2.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\pre_on.png");
+            this.pictureBox2.Image = System.Drawing.Image.FromFile(this.basePath + "pic//pre_on.png");
         }
 
         private void pictureBox2_MouseLeave(object sender, EventArgs e)
         {
-            this.pictureBox2.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\pre.png");
+            this.pictureBox2.Image = System.Drawing.Image.FromFile(this.basePath + "pic//pre.png");
         }
 
         /// <summary>
@@ -307,42 +307,42 @@ namespace GsEditor
 
         private void pictureBox3_MouseEnter(object sender, EventArgs e)
         {
-            this.pictureBox3.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\nxt_on.png");
+            this.pictureBox3.Image = System.Drawing.Image.FromFile(this.basePath + "pic//nxt_on.png");
         }
 
         private void pictureBox3_MouseLeave(object sender, EventArgs e)
         {
-            this.pictureBox3.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\nxt.png");
+            this.pictureBox3.Image = System.Drawing.Image.FromFile(this.basePath + "pic//nxt.png");
         }
 
         private void pictureBox4_MouseEnter(object sender, EventArgs e)
         {
-            this.pictureBox4.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\ref_on.png");
+            this.pictureBox4.Image = System.Drawing.Image.FromFile(this.basePath + "pic//ref_on.png");
         }
 
         private void pictureBox4_MouseLeave(object sender, EventArgs e)
         {
-            this.pictureBox4.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\ref.png");
+            this.pictureBox4.Image = System.Drawing.Image.FromFile(this.basePath + "pic//ref.png");
         }
 
         private void pictureBox6_MouseEnter(object sender, EventArgs e)
         {
-            this.pictureBox6.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\stop_on.png");
+            this.pictureBox6.Image = System.Drawing.Image.FromFile(this.basePath + "pic//stop_on.png");
         }
 
         private void pictureBox6_MouseLeave(object sender, EventArgs e)
         {
-            this.pictureBox6.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\stop.png");
+            this.pictureBox6.Image = System.Drawing.Image.FromFile(this.basePath + "pic//stop.png");
         }
 
         private void pictureBox7_MouseEnter(object sender, EventArgs e)
         {
-            this.pictureBox7.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\cls_on.png");
+            this.pictureBox7.Image = System.Drawing.Image.FromFile(this.basePath + "pic//cls_on.png");
         }
 
         private void pictureBox7_MouseLeave(object sender, EventArgs e)
         {
-            this.pictureBox7.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\cls.png");
+            this.pictureBox7.Image = System.Drawing.Image.FromFile(this.basePath + "pic//cls.png");
         }
 
         /// <summary>
@@ -357,10 +357,9 @@ namespace GsEditor
         }
 
         /// <summary>
-        /// Step is set to the current progress and then added to Value, so Value builds up across
-        /// events and PerformStep caps it at Maximum. For example, with a maximum of 10000, reports
-        /// of 3000 and then 6000 give values of 3000 and then 9000. Convert.ToInt32 throws for
-        /// values beyond the Int32 range.
+        /// Each report's own progress is shown, capped at Maximum. For example, with a maximum of
+        /// 10000, reports of 3000 and then 6000 give values of 3000 and then 6000. Convert.ToInt32
+        /// throws for values beyond the Int32 range.
         /// </summary>
         private void extendedWebBrowser1_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
         {
@@ -368,8 +367,7 @@ namespace GsEditor
             if (e.CurrentProgress > 0L && e.MaximumProgress > 0L)
             {
                 this.progressBar1.Maximum = Convert.ToInt32(e.MaximumProgress);
-                this.progressBar1.Step = Convert.ToInt32(e.CurrentProgress);
-                this.progressBar1.PerformStep();
+                this.progressBar1.Value = Math.Min(Convert.ToInt32(e.CurrentProgress), this.progressBar1.Maximum);
                 return;
             }
             // Reports with zero or negative progress fall through to here. The bar is reset and
@@ -409,12 +407,12 @@ namespace GsEditor
 
         private void pictureBox5_MouseEnter(object sender, EventArgs e)
         {
-            this.pictureBox5.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\go_on.png");
+            this.pictureBox5.Image = System.Drawing.Image.FromFile(this.basePath + "pic//go_on.png");
         }
 
         private void pictureBox5_MouseLeave(object sender, EventArgs e)
         {
-            this.pictureBox5.Image = System.Drawing.Image.FromFile(this.basePath + "pic\\go.png");
+            this.pictureBox5.Image = System.Drawing.Image.FromFile(this.basePath + "pic//go.png");
         }
 
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -423,7 +421,7 @@ namespace GsEditor
         }
 
         /// <summary>
-        /// BaseDirectory is joined directly to relative names like "pic\\home.png", so it is relied
+        /// BaseDirectory is joined directly to relative names like "pic//home.png", so it is relied
         /// on to end with a separator.
         /// </summary>
         private string basePath = AppDomain.CurrentDomain.BaseDirectory;
