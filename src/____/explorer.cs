@@ -17,8 +17,8 @@ namespace GsEditor.窗体控制
 		private IniFiles useini=new IniFiles(AppDomain.CurrentDomain.BaseDirectory+"set.ge");
 		/// <summary>
 		/// Parallel to the children of the favourites root: entry i names the key of child node i,
-		/// so 移除ToolStripMenuItem_Click can map a node index to its key. A node added without a
-		/// matching entry shifts this mapping.
+		/// so 移除ToolStripMenuItem_Click can map a node index to its key. Every node added there
+		/// adds its entry, an empty one for the startup folder, which has no key.
 		/// </summary>
 		private ArrayList oldname=new ArrayList();
 		private ArrayList filters=new ArrayList();
@@ -86,8 +86,8 @@ namespace GsEditor.窗体控制
 			this.tv_often.Nodes.Add(tn);
 			StringCollection sc=new StringCollection();
 			useini.ReadSection("exp",sc);
-			// With no saved favourites, the application folder is shown as the only one, but no
-			// key is added to oldname, so it cannot be removed through the menu.
+			// With no saved favourites, the application folder is shown as the only one; its
+			// empty entry in oldname names no key, so removing it deletes none.
 			if(sc.Count==0)
 			{
 				DirectoryInfo dd=new DirectoryInfo(Application.StartupPath);
@@ -96,6 +96,7 @@ namespace GsEditor.窗体控制
 				tn1.ImageIndex=13;
 				tn1.SelectedImageIndex=14;
 				tn.Nodes.Add(tn1);
+				oldname.Add("");
 			}
 			else
 			{
@@ -183,8 +184,9 @@ namespace GsEditor.窗体控制
 			foreach (string dr in drives)
 			{
 				// Strips the backslash, e.g. "C:\" becomes "C:", so node FullPath values join with
-				// the tree's "\" separator into real paths such as "C:\Windows".
-				TreeNode  tn= new TreeNode(dr.Remove(2,1));
+				// the tree's "\" separator into real paths such as "C:\Windows". The root "/"
+				// becomes "", so its children's paths start "\home".
+				TreeNode  tn= new TreeNode(dr.TrimEnd('\\', '/'));
 				switch (dr)
 				{
 					case "A:\\":
@@ -248,10 +250,10 @@ namespace GsEditor.窗体控制
             {
                 return;
             }
-            // Only the tree gains the node; oldname is not extended here, which breaks the index
-            // mapping used by removal.
+            // oldname gains the name with the node, keeping the index mapping used by removal.
             if (string.IsNullOrEmpty(fc.favname.Trim())==false)
             {
+                oldname.Add(fc.favname);
                 TreeNode tn = new TreeNode(fc.favname);
                 tn.ToolTipText = this.tv_floder.SelectedNode.FullPath;
                 tn.ImageIndex = 13;
