@@ -53,10 +53,14 @@ namespace GsEditor.窗体控制
 		private void 删除该行ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// The grid's placeholder row for new entries cannot be removed, so it is skipped.
-			// Deletion stays local until the next save.
+			// Deletion stays local until the next save. The bound row is deleted, with the current
+			// cell cleared first, and the grid follows it; on Mono, RemoveAt on a bound grid adds
+			// an empty row instead, and a deleted current row breaks the next rebinding.
 			if (dgv.CurrentCell != null && !dgv.Rows[dgv.CurrentCell.RowIndex].IsNewRow)
 			{
-				dgv.Rows.RemoveAt(dgv.CurrentCell.RowIndex);
+				DataRowView row = (DataRowView)dgv.Rows[dgv.CurrentCell.RowIndex].DataBoundItem;
+				dgv.CurrentCell = null;
+				row.Delete();
 			}
 		}
 	}
