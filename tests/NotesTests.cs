@@ -32,12 +32,7 @@ namespace Editor.Tests
 
         private static FrmNew Save(RichTextBox editor, string category, string title)
         {
-            FrmNew form = new FrmNew("Save", "", editor);
-            form.Show();
-            Ui.Get<ComboBox>(form, "cbxCategory").Text = category;
-            Ui.Get<TextBox>(form, "txtTitle").Text = title;
-            Ui.Get<Button>(form, "btnOK").PerformClick();
-            return form;
+            return Ui.Save(new FrmNew("Save", "", editor), category, title);
         }
 
         [Test]

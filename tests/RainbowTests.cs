@@ -16,12 +16,7 @@ namespace Editor.Tests
 
         private static NewRainBow Save(string category, string title)
         {
-            NewRainBow form = new NewRainBow("Save", "", new RichTextBox { Text = "0 0 255" });
-            form.Show();
-            Ui.Get<ComboBox>(form, "cbxCategory").Text = category;
-            Ui.Get<TextBox>(form, "txtTitle").Text = title;
-            Ui.Get<Button>(form, "btnOK").PerformClick();
-            return form;
+            return Ui.Save(new NewRainBow("Save", "", new RichTextBox { Text = "0 0 255" }), category, title);
         }
 
         [Test]

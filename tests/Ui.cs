@@ -26,6 +26,18 @@ namespace Editor.Tests
             owner.GetType().GetMethod(method, Members).Invoke(owner, args);
         }
 
+        /// <summary>
+        /// Shows a save dialog (FrmNew or NewRainBow), types a category and a title, and clicks OK.
+        /// </summary>
+        public static T Save<T>(T form, string category, string title) where T : Form
+        {
+            form.Show();
+            Get<ComboBox>(form, "cbxCategory").Text = category;
+            Get<TextBox>(form, "txtTitle").Text = title;
+            Get<Button>(form, "btnOK").PerformClick();
+            return form;
+        }
+
         public static void PumpUntil(Func<bool> done)
         {
             DateTime deadline = DateTime.Now.AddSeconds(10);
