@@ -35,12 +35,21 @@ namespace GsEditor
         }
 
         /// <summary>
-        /// The connection closes when the caller closes the returned reader.
+        /// The connection closes when the caller closes the returned reader, or here when the
+        /// query fails.
         /// </summary>
         public static SQLiteDataReader ExecuteReader(string cmdText, params SQLiteParameter[] cmdParms)
         {
             SQLiteConnection conn = new SQLiteConnection(connectionString);
-            return PrepareCommand(conn, cmdText, cmdParms).ExecuteReader(CommandBehavior.CloseConnection);
+            try
+            {
+                return PrepareCommand(conn, cmdText, cmdParms).ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                conn.Close();
+                throw;
+            }
         }
 
         /// <summary>

@@ -51,6 +51,7 @@ namespace GsEditor
             {
                 // Every failure reaches callers as a plain Exception with this message, so they
                 // must catch Exception rather than SQLiteException.
+                conn.Close();
                 throw new Exception("Database Error");
             }
         }
@@ -81,6 +82,8 @@ namespace GsEditor
             }
             catch
             {
+                // No reader exists to close the connection, so it is closed here.
+                conn.Close();
                 throw new Exception("Database Error");
             }
         }

@@ -1,3 +1,8 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using GsEditor;
 using NUnit.Framework;
@@ -28,6 +33,35 @@ namespace Editor.Tests
             Assert.That(again.IsArticleAdded, Is.False);
             Assert.That(Ui.Get<Label>(again, "lblTip").Text, Is.EqualTo("Already existed！"));
             Assert.That(service.GetCategories(), Is.EqualTo(new[] { "blues" }));
+        }
+
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        /// <summary>
+        /// The files of the Data folder that this process holds open.
+        /// </summary>
+        private static int OpenDatabaseFiles()
+        {
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                byte[] target = new byte[4096];
+                int length = readlink(fd, target, target.Length);
+                return length > 0 && Encoding.UTF8.GetString(target, 0, length).Contains("/Data/");
+            });
+        }
+
+        [Test]
+        public void AFailingStatementLeavesNoDatabaseOpen()
+        {
+            SqliteHelper.AddParameter("@table", "article is made");
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            int open = OpenDatabaseFiles();
+            Assert.Throws<Exception>(() => rainbowhelper.ExecuteNonQuery("INSERT INTO rainbow(nosuchcolumn) VALUES(1)"));
+            Assert.Throws<Exception>(() => rainbowhelper.ExecuteReader("SELECT nosuchcolumn FROM rainbow"));
+            Assert.Catch(() => SqliteHelper.ExecuteReader("SELECT nosuchcolumn FROM article"));
+            Assert.That(OpenDatabaseFiles(), Is.EqualTo(open));
         }
 
         private static RenRainBow Rename(string nodeType, string category, string title, string input)
