@@ -235,8 +235,9 @@ namespace GsEditor.窗体控制
 
         private void 添加到常用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // oldname is passed so the dialog can see the names already in use.
-            frm_setFavName setname = new frm_setFavName(this.tv_floder.SelectedNode.FullPath, oldname);
+            // oldname is passed so the dialog can see the names already in use. A drive node
+            // gets its trailing backslash, as in AddDirectories, so its root is kept.
+            frm_setFavName setname = new frm_setFavName(this.tv_floder.SelectedNode.FullPath + (this.tv_floder.SelectedNode.SelectedImageIndex < 11 ? "\\" : ""), oldname);
 
             setname.FormClosed += new FormClosedEventHandler(this.setname_FormClosed);
 			setname.StartPosition=FormStartPosition.CenterParent;
@@ -255,7 +256,7 @@ namespace GsEditor.窗体控制
             {
                 oldname.Add(fc.favname);
                 TreeNode tn = new TreeNode(fc.favname);
-                tn.ToolTipText = this.tv_floder.SelectedNode.FullPath;
+                tn.ToolTipText = this.tv_floder.SelectedNode.FullPath + (this.tv_floder.SelectedNode.SelectedImageIndex < 11 ? "\\" : "");
                 tn.ImageIndex = 13;
                 tn.SelectedImageIndex = 14;
                 this.tv_often.Nodes[0].Nodes.Add(tn);
