@@ -256,7 +256,7 @@ namespace GsEditor.窗体控制
             {
                 oldname.Add(fc.favname);
                 TreeNode tn = new TreeNode(fc.favname);
-                tn.ToolTipText = this.tv_floder.SelectedNode.FullPath + (this.tv_floder.SelectedNode.SelectedImageIndex < 11 ? "\\" : "");
+                tn.ToolTipText = fc.path;
                 tn.ImageIndex = 13;
                 tn.SelectedImageIndex = 14;
                 this.tv_often.Nodes[0].Nodes.Add(tn);

@@ -17,7 +17,7 @@ namespace GsEditor.窗体设计
         private Button btnCancel;
         private Label lblTip;
 
-        private string path;
+        public string path;
         private ArrayList oldname;
 
         public string favname;
