@@ -66,21 +66,21 @@ namespace GsEditor
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			string text = cbxCategory.Text.Trim();
-			string text2 = txtTitle.Text.Trim();
-			if (string.IsNullOrEmpty(text))
+			string category = cbxCategory.Text.Trim();
+			string title = txtTitle.Text.Trim();
+			if (string.IsNullOrEmpty(category))
 			{
 				lblTip.Text = "please input something！";
 				cbxCategory.Focus();
 				return;
 			}
-			if (text.Contains("\\"))
+			if (category.Contains("\\"))
 			{
 				lblTip.Text = "Do not contains \"\\\"！";
 				cbxCategory.Focus();
 				return;
 			}
-			if (string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(title))
 			{
 				// A blank title only clears the hint and refocuses, with no message shown.
 				lblTip.Text = "";
@@ -88,14 +88,14 @@ namespace GsEditor
 				txtTitle.Focus();
 				return;
 			}
-			if (text2.Contains("\\"))
+			if (title.Contains("\\"))
 			{
 				lblTip.Text = "Do not contains\"\\\"！";
 				txtTitle.Text = "";
 				txtTitle.Focus();
 				return;
 			}
-			if (articleService.IsArticleExist(text, text2))
+			if (articleService.IsArticleExist(category, title))
 			{
 				lblTip.Text = "This title has already existed！";
 				txtTitle.Text = "";
@@ -105,11 +105,11 @@ namespace GsEditor
 			// With no source box, an empty one is passed instead, so the article gets no content.
 			if (richTextBox != null)
 			{
-				articleService.AddArticle(text, text2, richTextBox);
+				articleService.AddArticle(category, title, richTextBox);
 			}
 			else
 			{
-				articleService.AddArticle(text, text2, new RichTextBox());
+				articleService.AddArticle(category, title, new RichTextBox());
 			}
 			// The caller reads IsArticleAdded once the dialog closes; Cancel sets it to false.
 			IsArticleAdded = true;
