@@ -18,7 +18,7 @@ namespace GsEditor
 		/// <returns></returns>
 		public bool IsArticleExist(string category, string title)
 		{
-			bool isExit = false;
+			bool isExist = false;
 
 			// Within this class this is the only check that keeps a category and title pair
 			// unique; the insert does not enforce it.
@@ -30,11 +30,11 @@ namespace GsEditor
 			SQLiteDataReader dataReader = SqliteHelper.ExecuteReader(sqlString, dbParameter);
 			if (dataReader.Read())
 			{
-				isExit = true;
+				isExist = true;
 			}
 			dataReader.Close();
 
-			return isExit;
+			return isExist;
 		}
 
 		/// <summary>
@@ -178,19 +178,16 @@ namespace GsEditor
 		{
 			// Moves one note, matched by its old category and title. No check is made for the same
 			// title already existing in the target category.
-			string value = "UPDATE article SET category = @newCategory WHERE category = @oldCategory AND title = @title";
+			string sqlString = "UPDATE article SET category = @newCategory WHERE category = @oldCategory AND title = @title";
 
 			// Opens its own connection to Data\gsedit under the application directory instead of
 			// going through SqliteHelper.
-			string dataSource="Data Source=";
-			string dataBaseDir=AppDomain.CurrentDomain.BaseDirectory;
-			dataBaseDir=dataSource+dataBaseDir+@"Data\gsedit";
-			System.Data.SQLite.SQLiteConnection sqlConnection = new SQLiteConnection(dataBaseDir + ";Password=<DATABASE_PASSWORD>");
+			SQLiteConnection sqlConnection = new SQLiteConnection("Data Source=" + AppDomain.CurrentDomain.BaseDirectory + @"Data\gsedit;Password=<DATABASE_PASSWORD>");
 			sqlConnection.Open();
 
-			SQLiteCommand sqlCommand = (SQLiteCommand)sqlConnection.CreateCommand();
+			SQLiteCommand sqlCommand = sqlConnection.CreateCommand();
 			sqlCommand.CommandType = System.Data.CommandType.Text;
-			sqlCommand.CommandText = value;
+			sqlCommand.CommandText = sqlString;
 			sqlCommand.Parameters.AddWithValue("@newCategory", newcategory);
 			sqlCommand.Parameters.AddWithValue("@oldCategory", oldcategory);
 			sqlCommand.Parameters.AddWithValue("@title", title);
