@@ -193,8 +193,8 @@ namespace GsEditor
 
         private void txtInput_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is Enter, which submits the form the same way as the Ok button.
-            if (e.KeyChar == (char)13)
+            // Enter submits the form the same way as the Ok button.
+            if (e.KeyChar == '\r')
             {
                 btnOK.PerformClick();
             }
