@@ -27,7 +27,7 @@ namespace GsEditor.窗体控制
         public void hLight()
         {
             textBox1.Text = keyword;
-            DataSet ds = new DataSet();
+            DataSet ds;
             // Doubling single quotes keeps the keyword inside the quoted SQL literal, so a search
             // for "don't" still runs as one string.
             string safeKeyword = keyword.Replace("'", "''");
