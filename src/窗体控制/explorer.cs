@@ -152,9 +152,9 @@ namespace GsEditor.窗体控制
 			try
 			{
 				DirectoryInfo d = new DirectoryInfo(strPath+"\\");
-				FileInfo[] directories = d.GetFiles();
+				FileInfo[] files = d.GetFiles();
 				ListViewItem li;
-				foreach(FileInfo currentFile in directories)
+				foreach(FileInfo currentFile in files)
 				{
 				    // An empty filter list or an entry ".*" shows every file. Extension matching
 				    // is case-sensitive, so ".TXT" does not match ".txt".
@@ -230,7 +230,7 @@ namespace GsEditor.窗体控制
         {
             this.AddDirectories(e.Node);
             this.tv_floder.SelectedNode.Expand();
-            this.AddFiles(e.Node.FullPath.ToString());
+            this.AddFiles(e.Node.FullPath);
         }
 
         private void 添加到常用ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -269,7 +269,7 @@ namespace GsEditor.窗体控制
         {
             this.AddDirByToolTips(e.Node);
             this.tv_often.SelectedNode.Expand();
-            this.AddFiles(e.Node.ToolTipText.ToString());
+            this.AddFiles(e.Node.ToolTipText);
         }
         /// <summary>
         /// Like AddDirectories, but paths come from tooltips because favourite node text is a
