@@ -61,18 +61,18 @@ namespace GsEditor.窗体控制
             int i = 1;
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                string refout = dr[0].ToString();
+                string description = dr[0].ToString();
                 // Descriptions store several lines joined by '|'; each part is shown indented on
                 // its own line.
-                string[] restemp = refout.Split('|');
-                string reftemp = ""; 
-                foreach (string res in restemp)
+                string[] parts = description.Split('|');
+                string lines = ""; 
+                foreach (string part in parts)
                 {
-                    reftemp += "  "+res + "\n"; 
+                    lines += "  "+part + "\n"; 
 
                 }
                
-                ser_out.Text +=i+"、"+ dr[1].ToString()+"\n  描述："+ reftemp;
+                ser_out.Text +=i+"、"+ dr[1].ToString()+"\n  描述："+ lines;
                 i++;
                   }
 
