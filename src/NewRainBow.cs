@@ -23,7 +23,7 @@ namespace GsEditor
 			set { isArticleAdded = value; }
 		}
 
-		private rainbowservice articleService = new rainbowservice();
+		private rainbowservice rainbowService = new rainbowservice();
 		private RichTextBox richTextBox;
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace GsEditor
 
 		private void NewRainBow_Load(object sender, EventArgs e)
 		{
-			List<string> list = articleService.GetCategories();
+			List<string> list = rainbowService.GetCategories();
 			foreach (string category in list)
 			{
 				cbxCategory.Items.Add(category);
@@ -116,7 +116,7 @@ namespace GsEditor
 				return;
 			}
 
-			if (articleService.IsArticleExist(category, title))
+			if (rainbowService.IsArticleExist(category, title))
 			{
 				lblTip.Text = "Already existed！";
 				txtTitle.Text = "";
@@ -127,11 +127,11 @@ namespace GsEditor
             //没有传递富文本框，则赋值空
 			if (richTextBox != null)
 			{
-				articleService.addtorainbow(category, title, richTextBox);
+				rainbowService.addtorainbow(category, title, richTextBox);
 			}
 			else
 			{
-				articleService.addtorainbow(category, title, new RichTextBox());
+				rainbowService.addtorainbow(category, title, new RichTextBox());
 			}
 
 			// Callers read this after the dialog closes. Closing with the window's X leaves it

@@ -18,7 +18,7 @@ namespace GsEditor
         private TextBox txtInput;
         private Label lblInput;
 
-        private rainbowservice articleService = new rainbowservice();
+        private rainbowservice rainbowService = new rainbowservice();
         private string nodeType;
         private string category;
         private string title;
@@ -143,7 +143,7 @@ namespace GsEditor
                     Close();
                     return;
                 }
-                List<string> categorys = articleService.GetCategories();
+                List<string> categorys = rainbowService.GetCategories();
                 int nIsExisted = 0;
                 for (int i = 0; i < categorys.Count; i++)
                 {
@@ -159,7 +159,7 @@ namespace GsEditor
                     return;
                 }
 
-                articleService.UpdaterainbowCategory(category, input);
+                rainbowService.UpdaterainbowCategory(category, input);
                 this.IsRenamed = true;
                 NewName = input;
                 Close();
@@ -174,7 +174,7 @@ namespace GsEditor
                 }
 
                 // Title uniqueness is checked only inside the current category.
-                if (articleService.IsArticleExist(category, input))
+                if (rainbowService.IsArticleExist(category, input))
                 {
                     lblTip.Text = "Already existed！";
                     txtInput.Text = "";
@@ -182,7 +182,7 @@ namespace GsEditor
                     return;
                 }
                 
-                articleService.UpdaterainbowTitle(category, title, input);
+                rainbowService.UpdaterainbowTitle(category, title, input);
                 // IsRenamed and NewName are set before Close so the caller sees them once the
                 // dialog returns.
                 this.IsRenamed = true;
