@@ -49,7 +49,7 @@ namespace GsEditor
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(Frm_browser));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm_browser));
             this.panel2 = new Panel();
             this.linkLabel2 = new LinkLabel();
             this.progressBar1 = new ProgressBar();
@@ -106,7 +106,7 @@ namespace GsEditor
             this.textBox6.Size = new System.Drawing.Size(360, 24);
             this.textBox6.TabIndex = 35;
             this.textBox6.KeyDown += new KeyEventHandler(this.textBox6_KeyDown);
-            this.pictureBox7.Image = (System.Drawing.Image)componentResourceManager.GetObject("pictureBox7.Image");
+            this.pictureBox7.Image = (System.Drawing.Image)resources.GetObject("pictureBox7.Image");
             this.pictureBox7.Location = new System.Drawing.Point(299, 11);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(32, 32);
@@ -116,7 +116,7 @@ namespace GsEditor
             this.pictureBox7.Click += new EventHandler(this.pictureBox7_Click);
             this.pictureBox7.MouseEnter += new EventHandler(this.pictureBox7_MouseEnter);
             this.pictureBox7.MouseLeave += new EventHandler(this.pictureBox7_MouseLeave);
-            this.pictureBox6.Image = (System.Drawing.Image)componentResourceManager.GetObject("pictureBox6.Image");
+            this.pictureBox6.Image = (System.Drawing.Image)resources.GetObject("pictureBox6.Image");
             this.pictureBox6.Location = new System.Drawing.Point(243, 11);
             this.pictureBox6.Name = "pictureBox6";
             this.pictureBox6.Size = new System.Drawing.Size(32, 32);
@@ -126,7 +126,7 @@ namespace GsEditor
             this.pictureBox6.Click += new EventHandler(this.pictureBox6_Click);
             this.pictureBox6.MouseEnter += new EventHandler(this.pictureBox6_MouseEnter);
             this.pictureBox6.MouseLeave += new EventHandler(this.pictureBox6_MouseLeave);
-            this.pictureBox5.Image = (System.Drawing.Image)componentResourceManager.GetObject("pictureBox5.Image");
+            this.pictureBox5.Image = (System.Drawing.Image)resources.GetObject("pictureBox5.Image");
             this.pictureBox5.Location = new System.Drawing.Point(734, 11);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(32, 32);
@@ -136,7 +136,7 @@ namespace GsEditor
             this.pictureBox5.Click += new EventHandler(this.pictureBox5_Click);
             this.pictureBox5.MouseEnter += new EventHandler(this.pictureBox5_MouseEnter);
             this.pictureBox5.MouseLeave += new EventHandler(this.pictureBox5_MouseLeave);
-            this.pictureBox4.Image = (System.Drawing.Image)componentResourceManager.GetObject("pictureBox4.Image");
+            this.pictureBox4.Image = (System.Drawing.Image)resources.GetObject("pictureBox4.Image");
             this.pictureBox4.Location = new System.Drawing.Point(187, 11);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(32, 32);
@@ -146,7 +146,7 @@ namespace GsEditor
             this.pictureBox4.Click += new EventHandler(this.pictureBox4_Click);
             this.pictureBox4.MouseEnter += new EventHandler(this.pictureBox4_MouseEnter);
             this.pictureBox4.MouseLeave += new EventHandler(this.pictureBox4_MouseLeave);
-            this.pictureBox3.Image = (System.Drawing.Image)componentResourceManager.GetObject("pictureBox3.Image");
+            this.pictureBox3.Image = (System.Drawing.Image)resources.GetObject("pictureBox3.Image");
             this.pictureBox3.Location = new System.Drawing.Point(131, 11);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(32, 32);
@@ -157,7 +157,7 @@ namespace GsEditor
             this.pictureBox3.Click += new EventHandler(this.pictureBox3_Click);
             this.pictureBox3.MouseEnter += new EventHandler(this.pictureBox3_MouseEnter);
             this.pictureBox3.MouseLeave += new EventHandler(this.pictureBox3_MouseLeave);
-            this.pictureBox2.Image = (System.Drawing.Image)componentResourceManager.GetObject("pictureBox2.Image");
+            this.pictureBox2.Image = (System.Drawing.Image)resources.GetObject("pictureBox2.Image");
             this.pictureBox2.Location = new System.Drawing.Point(75, 11);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(32, 32);
@@ -168,7 +168,7 @@ namespace GsEditor
             this.pictureBox2.Click += new EventHandler(this.pictureBox2_Click);
             this.pictureBox2.MouseEnter += new EventHandler(this.pictureBox2_MouseEnter);
             this.pictureBox2.MouseLeave += new EventHandler(this.pictureBox2_MouseLeave);
-            this.pictureBox1.Image = (System.Drawing.Image)componentResourceManager.GetObject("pictureBox1.Image");
+            this.pictureBox1.Image = (System.Drawing.Image)resources.GetObject("pictureBox1.Image");
             this.pictureBox1.Location = new System.Drawing.Point(15, 11);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(32, 32);
@@ -192,7 +192,7 @@ namespace GsEditor
             base.ClientSize = new System.Drawing.Size(778, 552);
             base.Controls.Add(this.extendedWebBrowser1);
             base.Controls.Add(this.panel2);
-            base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+            base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             base.Name = "Frm_browser";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "清风浏览器";
