@@ -180,9 +180,9 @@ namespace GsEditor
 			// title already existing in the target category.
 			string sqlString = "UPDATE article SET category = @newCategory WHERE category = @oldCategory AND title = @title";
 
-			// Opens its own connection to Data\gsedit under the application directory instead of
-			// going through SqliteHelper.
-			SQLiteConnection sqlConnection = new SQLiteConnection("Data Source=" + AppDomain.CurrentDomain.BaseDirectory + @"Data\gsedit;Password=<DATABASE_PASSWORD>");
+			// Opens its own connection to the notes database instead of going through SqliteHelper's
+			// methods.
+			SQLiteConnection sqlConnection = new SQLiteConnection(SqliteHelper.connectionString);
 			sqlConnection.Open();
 
 			SQLiteCommand sqlCommand = sqlConnection.CreateCommand();
